@@ -1,0 +1,30 @@
+/*
+ * Holds one user's profile fields, each property named after its JSON key.
+ */
+namespace Obsalin
+{
+    public class ZooplaCoUkUserData
+    {
+        	public string about { get; set; }
+	public bool anonymous { get; set; }
+	public bool has_phone { get; set; }
+	public int id { get; set; }
+	/// <summary>
+	/// Stays null when the response omits this key.
+	/// </summary>
+	public ZooplaCoUkUserImages[] images { get; set; }
+	public bool is_banned { get; set; }
+	public bool is_business { get; set; }
+	public bool is_phone_visible { get; set; }
+	public string lang { get; set; }
+	/// <summary>
+	/// Typed as object, so any JSON shape is accepted and callers must inspect it themselves.
+	/// </summary>
+	public object locations { get; set; }
+	public string name { get; set; }
+	public bool name_provided { get; set; }
+	public string phone { get; set; }
+	public ZooplaCoUkShowroomAddress showroom_address { get; set; }
+	public string verification_status { get; set; }
+    }
+}
