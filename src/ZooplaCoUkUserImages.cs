@@ -1,0 +1,9 @@
+/*
+ * One image entry of a user record, named after its JSON key.
+ */
+namespace Obsalin
+{
+    public class ZooplaCoUkUserImages
+    {
+    }
+}
