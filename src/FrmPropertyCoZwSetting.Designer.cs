@@ -57,7 +57,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             Name = "FrmPropertyCoZwSetting";
 
-            Load += FrmZooplaCoUkSetting_Load;
+            Load += FrmPropertyCoZwSetting_Load;
             PhoneFormat.SelectedIndexChanged += PhoneFormat_SelectedIndexChanged;
             FilterPhoneInitial.TextChanged += FilterPhoneInitial_TextChanged;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;

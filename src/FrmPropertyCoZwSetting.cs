@@ -64,7 +64,7 @@ namespace Obsalin
             if (SdhInit) SetFilterPhoneInitial();
         }
 
-        private void FrmZooplaCoUkSetting_Load(object sender, EventArgs e)
+        private void FrmPropertyCoZwSetting_Load(object sender, EventArgs e)
         {
             SetCfg(Session.Config);
             SdhInit = true;
