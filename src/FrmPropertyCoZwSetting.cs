@@ -143,13 +143,13 @@ namespace Obsalin
                     string filter = StringHelper.GetBetween(PhoneFormat.Text, "ꕙ", "\uF0A2");
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
-                        var ic = FilterPhoneInitial.Text.Split(new string[] { "쁄" }, StringSplitOptions.None);
-                        var ss = new List<string>();
-                        foreach (var p in ic)
+                        var initials = FilterPhoneInitial.Text.Split(new string[] { "쁄" }, StringSplitOptions.None);
+                        var parts = new List<string>();
+                        foreach (var initial in initials)
                         {
-                            ss.Add(filter + p + "\u0FE2\u0FE2");
+                            parts.Add(filter + initial + "\u0FE2\u0FE2");
                         }
-                        str = string.Join("ꖋꖇ", ss);
+                        str = string.Join("ꖋꖇ", parts);
                     }
                 }
             }
